@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class backstartCtrl : MonoBehaviour {
+
+    public void OnMouceClick()
+    {
+        Application.LoadLevel("start");
+    }
+}
