@@ -1,0 +1,128 @@
+// The engine's part for the tests: each test starts the game anew (its static play state and the
+// stand-in's), makes and wires the objects that a script's fields name, and runs the frames.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+public abstract class Play {
+	protected const float Frame = 0.02f;
+
+	// Every static field of the scripts and of the stand-in as the program starts.
+	static readonly List<KeyValuePair<FieldInfo, object>> start = new List<KeyValuePair<FieldInfo, object>> ();
+
+	static Play () {
+		foreach (Assembly a in new Assembly[] { typeof (TextCtrl).Assembly, typeof (GameObject).Assembly }) {
+			foreach (Type t in a.GetTypes ()) {
+				if (t.ContainsGenericParameters) continue;
+				foreach (FieldInfo f in t.GetFields (BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)) {
+					if (!f.IsLiteral && !f.IsInitOnly) start.Add (new KeyValuePair<FieldInfo, object> (f, Fresh (f.GetValue (null))));
+				}
+			}
+		}
+	}
+
+	// Each test starts as a new run of the program.
+	protected Play () {
+		foreach (KeyValuePair<FieldInfo, object> s in start) s.Key.SetValue (null, Fresh (s.Value));
+	}
+
+	static object Fresh (object v) {
+		if (v is Array) return ((Array)v).Clone ();
+		if (v is System.Collections.ICollection) return Activator.CreateInstance (v.GetType ());
+		return v;
+	}
+
+	protected static T Make<T> (string name = "GameObject") where T : Component, new() {
+		return new GameObject (name).AddComponent<T> ();
+	}
+
+	protected static GameObject Obj () {
+		return new GameObject ();
+	}
+
+	protected static void Send (string message, params Component[] to) {
+		foreach (Component c in to) c.gameObject.SendMessage (message);
+	}
+
+	protected static void Run (float seconds, params Component[] to) {
+		Time.deltaTime = Frame;
+		for (float t = 0; t < seconds; t += Frame) Send ("Update", to);
+	}
+
+	protected static void Click (params Component[] to) {
+		Input.mouseDown = true;
+		Run (Frame, to);
+		Input.mouseDown = false;
+	}
+
+	// Frames until done, pressing the mouse once `line` has stood still for `patience` seconds
+	// (0: every frame); gives back each line as it stood when the mouse went down.
+	protected static List<string> Talk (Text line, float patience, Func<bool> done, params Component[] to) {
+		List<string> lines = new List<string> ();
+		string last = null;
+		float still = 0;
+		for (int n = 0; n < 100000 && !done (); n++) {
+			still = line.text == last ? still + Frame : 0;
+			last = line.text;
+			if (still >= patience) {
+				if (line.text != string.Empty && (lines.Count == 0 || lines [lines.Count - 1] != line.text)) lines.Add (line.text);
+				Click (to);
+				still = 0;
+			} else Run (Frame, to);
+		}
+		return lines;
+	}
+
+	protected static bool Loaded () {
+		return Application.loadedLevelName != null;
+	}
+
+	// The dialog window: TextCtrl and TypeCtrl on the text, with their window parts and faces.
+	protected static Text Dialog () {
+		Text voice = Make<Text> ("voice");
+		TextCtrl text = voice.gameObject.AddComponent<TextCtrl> ();
+		text.childObject = Obj ();
+		text.childObject2 = Obj ();
+		TypeCtrl type = voice.gameObject.AddComponent<TypeCtrl> ();
+		type.img = Make<RawImage> ();
+		type.normal = new Texture ();
+		type.surp = new Texture ();
+		type.what = new Texture ();
+		type.angry = new Texture ();
+		type.smile = new Texture ();
+		type.kid = new Texture ();
+		type.swet = new Texture ();
+		Send ("Start", voice);
+		return voice;
+	}
+
+	// A searchable object on floor "1", under a parent that holds the sound, with the hint line.
+	protected static ClickCtrl Clickable (int motiNum) {
+		if (SysemtextCtrl.systemtext == null) Send ("Start", Make<Text> ().gameObject.AddComponent<SysemtextCtrl> ());
+		ClickCtrl c = Make<ClickCtrl> ();
+		c.transform.parent = Make<AudioSource> ().transform;
+		c.tag = "1";
+		c.motiNum = motiNum;
+		c.closet = Obj ();
+		c.tansu = Obj ();
+		c.picture = Obj ();
+		c.book = Obj ();
+		c.light = Obj ();
+		c.toumeiink = Obj ();
+		c.kagibag = Obj ();
+		c.fuck = Obj ();
+		c.special = new AudioClip ();
+		c.fuckyou = new AudioClip ();
+		Send ("Start", c);
+		return c;
+	}
+
+	protected static AudioSource Sound (Component c) {
+		return c.transform.parent.GetComponent<AudioSource> ();
+	}
+}
