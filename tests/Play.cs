@@ -26,8 +26,12 @@ public abstract class Play {
 		}
 	}
 
-	// Each test starts as a new run of the program.
 	protected Play () {
+		Restart ();
+	}
+
+	// As a new run of the program.
+	protected static void Restart () {
 		foreach (KeyValuePair<FieldInfo, object> s in start) s.Key.SetValue (null, Fresh (s.Value));
 	}
 

@@ -498,16 +498,16 @@ public class saibanctrl : MonoBehaviour {
 			if(SelCtrl.handan[0]==1){
 				playText+="でも…外出をしていた彼女の部屋にこれがあるはずはないんです！";
 			}
-			else if(SelCtrl.handan[0]==1){
+			else if(SelCtrl.handan[0]==2){
 				playText="このイヤリングは僕のアリバイを証明してくれるんです！";
 			}
-			else if(SelCtrl.handan[0]==2){
+			else if(SelCtrl.handan[0]==3){
 				playText="アキが僕のことを好きだった証拠です！";
 			}
-			else if(SelCtrl.handan[0]==3){
+			else if(SelCtrl.handan[0]==4){
 				playText="僕には記憶がないけど…僕がアキを好きだった証拠です！";
 			}
-			else if(SelCtrl.handan[0]==4){
+			else if(SelCtrl.handan[0]==5){
 				playText="……まあ、それは特に関係のない証拠品です。";
 			}
 			speak=true;
@@ -519,16 +519,16 @@ public class saibanctrl : MonoBehaviour {
 			if(SelCtrl.handan[0]==1){
 				playText+="たしかにそれは…奇妙、といえるかもしれませんなあ。";
 			}
-			else if(SelCtrl.handan[0]==1){
+			else if(SelCtrl.handan[0]==2){
 				playText="アリバイ、ですかっ？……本官にはちょっとわかりかねますが…。";
 			}
-			else if(SelCtrl.handan[0]==2){
+			else if(SelCtrl.handan[0]==3){
 				playText="被害者があなたのことを好きで……そして、痴情のもつれでの殺人。よくあり筋書きですな。";
 			}
-			else if(SelCtrl.handan[0]==3){
+			else if(SelCtrl.handan[0]==4){
 				playText="……だから、殺していないと？甘い。甘いですなあ。オトナの恋愛はそんな単純にはいきませんとも。そう、例えば、痴情のもつれでの殺人。よくあり筋書きですな。";
 			}
-			else if(SelCtrl.handan[0]==4){
+			else if(SelCtrl.handan[0]==5){
 				playText="そうなんですかっ？重要そうですがなあ。";
 			}
 			speak=true;
