@@ -45,8 +45,10 @@ public abstract class Play {
 		return new GameObject (name).AddComponent<T> ();
 	}
 
-	protected static GameObject Obj () {
-		return new GameObject ();
+	protected static GameObject Obj (bool active = true) {
+		GameObject g = new GameObject ();
+		g.SetActive (active);
+		return g;
 	}
 
 	protected static void Send (string message, params Component[] to) {
@@ -62,6 +64,10 @@ public abstract class Play {
 		Input.mouseDown = true;
 		Run (Frame, to);
 		Input.mouseDown = false;
+	}
+
+	protected static void Until (Func<bool> done, params Component[] to) {
+		for (int n = 0; n < 100000 && !done (); n++) Run (Frame, to);
 	}
 
 	// Frames until done, pressing the mouse once `line` has stood still for `patience` seconds
@@ -112,14 +118,15 @@ public abstract class Play {
 		c.transform.parent = Make<AudioSource> ().transform;
 		c.tag = "1";
 		c.motiNum = motiNum;
-		c.closet = Obj ();
-		c.tansu = Obj ();
-		c.picture = Obj ();
-		c.book = Obj ();
+		c.voice = "これは" + motiNum;
+		c.closet = Obj (false);
+		c.tansu = Obj (false);
+		c.picture = Obj (false);
+		c.book = Obj (false);
 		c.light = Obj ();
-		c.toumeiink = Obj ();
-		c.kagibag = Obj ();
-		c.fuck = Obj ();
+		c.toumeiink = Obj (false);
+		c.kagibag = Obj (false);
+		c.fuck = Obj (false);
 		c.special = new AudioClip ();
 		c.fuckyou = new AudioClip ();
 		Send ("Start", c);

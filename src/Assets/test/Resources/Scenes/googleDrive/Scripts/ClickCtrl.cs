@@ -326,7 +326,7 @@ public class ClickCtrl : MonoBehaviour
 
         if (motiNum == 201113 && OnTheFloor.whereareyou == this.gameObject.tag)
         {
-            if (Clickhantei[5] != 201113)
+            if (Clickhantei[9] != 201113)
             {
                 SysemtextCtrl.systemtext.text = "メモしました";
                 audioSource.clip = special;
@@ -334,7 +334,7 @@ public class ClickCtrl : MonoBehaviour
                 MemoCtrl.motimono[HowManyHave] = 201113;
                 MemoCtrl.motimonoSetumei[HowManyHave] = "「ずっと友達だよ」と書いてあるプリクラ。";
                 HowManyHave++;
-                Clickhantei[5] = 201113;
+                Clickhantei[9] = 201113;
             }
         }
 
