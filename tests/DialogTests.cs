@@ -17,4 +17,21 @@ public class DialogTests : Play {
 		Run (1f, voice);
 		Assert.Equal ("あ…<color=#FFFF66>い</color>う", voice.text);
 	}
+
+	[Fact]
+	public void AClickShowsTheLineWholeTheNextClosesItAndTheSameLineAgainShowsWhole () {
+		Text voice = Dialog ();
+		TextCtrl.playText ("2あ☆いうえお");
+		Run (0.2f, voice);
+		Click (voice);
+		Assert.Equal ("あいうえお", voice.text);
+		Click (voice);
+		Assert.False (voice.enabled);
+		Assert.False (voice.GetComponent<TextCtrl> ().childObject2.activeSelf);
+		TextCtrl.playText ("かきくけこ");
+		Run (0.1f, voice);
+		Assert.NotEqual ("かきくけこ", voice.text);
+		TextCtrl.playText ("かきくけこ");
+		Assert.Equal ("かきくけこ", voice.text);
+	}
 }

@@ -57,7 +57,7 @@ public abstract class Play {
 
 	protected static void Run (float seconds, params Component[] to) {
 		Time.deltaTime = Frame;
-		for (float t = 0; t < seconds; t += Frame) Send ("Update", to);
+		for (int n = (int)Math.Round (seconds / Frame); n > 0; n--) Send ("Update", to);
 	}
 
 	protected static void Click (params Component[] to) {
@@ -70,20 +70,13 @@ public abstract class Play {
 		for (int n = 0; n < 100000 && !done (); n++) Run (Frame, to);
 	}
 
-	// Frames until done, pressing the mouse once `line` has stood still for `patience` seconds
-	// (0: every frame); gives back each line as it stood when the mouse went down.
-	protected static List<string> Talk (Text line, float patience, Func<bool> done, params Component[] to) {
+	// Frames until done, the mouse pressed in each, as a player who reads fast: each line shows whole
+	// at once and the next click goes on. Gives back the lines of `line` as they stood.
+	protected static List<string> Talk (Text line, Func<bool> done, params Component[] to) {
 		List<string> lines = new List<string> ();
-		string last = null;
-		float still = 0;
 		for (int n = 0; n < 100000 && !done (); n++) {
-			still = line.text == last ? still + Frame : 0;
-			last = line.text;
-			if (still >= patience) {
-				if (line.text != string.Empty && (lines.Count == 0 || lines [lines.Count - 1] != line.text)) lines.Add (line.text);
-				Click (to);
-				still = 0;
-			} else Run (Frame, to);
+			Click (to);
+			if (line.text != string.Empty && (lines.Count == 0 || lines [lines.Count - 1] != line.text)) lines.Add (line.text);
 		}
 		return lines;
 	}
@@ -109,6 +102,14 @@ public abstract class Play {
 		type.swet = new Texture ();
 		Send ("Start", voice);
 		return voice;
+	}
+
+	protected static PlayerCtrl Player () {
+		PlayerCtrl player = Make<PlayerCtrl> ();
+		player.gameObject.AddComponent<Animator> ();
+		player.gameObject.AddComponent<Rigidbody2D> ();
+		Send ("Start", player);
+		return player;
 	}
 
 	// A searchable object on floor "1", under a parent that holds the sound, with the hint line.

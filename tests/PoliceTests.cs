@@ -22,7 +22,7 @@ public class PoliceTests : Play {
 		fadeout fade = Make<Image> ().gameObject.AddComponent<fadeout> ();
 		police.fadeoutt = fade.gameObject;
 		Send ("Start", police, fade);
-		return Talk (police.speaking, 0, Loaded, police, fade);
+		return Talk (police.speaking, Loaded, police, fade);
 	}
 
 	[Fact]

@@ -34,10 +34,7 @@ public class SaveTests : Play {
 		Assert.Equal (-1, SelCtrl.handan [0]);
 		Assert.Equal ("2013", Application.loadedLevelName);
 
-		PlayerCtrl player = Make<PlayerCtrl> ();
-		player.gameObject.AddComponent<Animator> ();
-		player.gameObject.AddComponent<Rigidbody2D> ();
-		Send ("Start", player);
+		PlayerCtrl player = Player ();
 		Run (2 * Frame, player);
 		Assert.Equal (new Vector3 (1, 2, 0.7f), player.transform.position);
 	}
