@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -36,7 +37,7 @@ public class ChoiceTests : Play {
 		slots [4].OnMouseClick ();
 		slots [0].clicked ();
 		Assert.Equal (new int[] { 201500, 2015002, 1000 }, SyuttouCtrl.saibanHantei);
-		Assert.Equal (new int[] { 201500, 1000 }, SyuttouCtrl.motteiku [0..2]);
+		Assert.Equal (new int[] { 201500, 1000 }, SyuttouCtrl.motteiku.Take (2));
 		Assert.Equal (2, SyuttouCtrl.seikaikosuu);
 		Assert.Equal ("endingsel", Application.loadedLevelName);
 

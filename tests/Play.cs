@@ -117,7 +117,7 @@ public abstract class Play {
 		if (SysemtextCtrl.systemtext == null) Send ("Start", Make<Text> ().gameObject.AddComponent<SysemtextCtrl> ());
 		ClickCtrl c = Make<ClickCtrl> ();
 		c.transform.parent = Make<AudioSource> ().transform;
-		c.tag = "1";
+		c.gameObject.tag = "1";
 		c.motiNum = motiNum;
 		c.voice = "これは" + motiNum;
 		c.closet = Obj (false);

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -20,7 +21,7 @@ public class SearchTests : Play {
 		Send ("OnMouseUp", medicine);
 		Assert.Equal ("薬だ。", TextCtrl.voice2);
 		Send ("OnMouseUp", Clickable (201500));
-		Assert.Equal (new int[] { 20161, 201500, 2015002, 0 }, MemoCtrl.motimono [0..4]);
+		Assert.Equal (new int[] { 20161, 201500, 2015002, 0 }, MemoCtrl.motimono.Take (4));
 		Assert.Equal (3, ClickCtrl.HowManyHave);
 		Assert.Equal ("メモしました", SysemtextCtrl.systemtext.text);
 		Assert.Same (medicine.special, Sound (medicine).clip);
@@ -53,11 +54,11 @@ public class SearchTests : Play {
 	[Fact]
 	public void TooFarOrBehindAPhotoNothingOpens () {
 		ClickCtrl closet = Clickable (20);
-		closet.tag = "2";
+		closet.gameObject.tag = "2";
 		Send ("OnMouseUp", closet);
 		Assert.Equal ("遠くて見えないな。", TextCtrl.voice2);
 		Assert.False (closet.closet.activeSelf);
-		closet.tag = "1";
+		closet.gameObject.tag = "1";
 		ClickCtrl.pictured = true;
 		Send ("OnMouseUp", closet);
 		Assert.False (closet.closet.activeSelf);
@@ -79,7 +80,7 @@ public class SearchTests : Play {
 		Send ("OnMouseUp", drawer);
 		close.Onclicked ();
 		Send ("OnMouseUp", purikura);
-		Assert.Equal (new int[] { 201613, 201113, 0 }, MemoCtrl.motimono [0..3]);
+		Assert.Equal (new int[] { 201613, 201113, 0 }, MemoCtrl.motimono.Take (3));
 		Assert.Equal (2, ClickCtrl.HowManyHave);
 	}
 

@@ -22,7 +22,6 @@ namespace UnityEngine {
 	public class Component : Object {
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 
 		public T GetComponent<T> () {
 			return gameObject.GetComponent<T> ();
@@ -124,10 +123,6 @@ namespace UnityEngine {
 			this.x = x;
 			this.y = y;
 			this.z = z;
-		}
-
-		public override string ToString () {
-			return "(" + x + ", " + y + ", " + z + ")";
 		}
 	}
 
