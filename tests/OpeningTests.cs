@@ -7,6 +7,7 @@ public class OpeningTests : Play {
 	[Fact]
 	public void TheOpeningStartsANewGameTellsTheDreamAndTheWakingAndLoads2016 () {
 		butteryCtrl.timemachineNum = 1;
+		SceneCtrl.Timenow = "2011";
 		ClickCtrl.kagi = true;
 		MemoCtrl.motimono [0] = 1000;
 		ClickCtrl.Clickhantei [8] = 1000;
@@ -28,7 +29,7 @@ public class OpeningTests : Play {
 		opening.animator = Make<Animator> ();
 		opening.rigid = Make<Rigidbody2D> ();
 		Send ("Start", opening);
-		Assert.Equal (new object[] { 6, false, 0, 0, 0, -1, -1, "" }, new object[] { butteryCtrl.timemachineNum, ClickCtrl.kagi, MemoCtrl.motimono [0],
+		Assert.Equal (new object[] { 6, "2016", false, 0, 0, 0, -1, -1, "" }, new object[] { butteryCtrl.timemachineNum, SceneCtrl.Timenow, ClickCtrl.kagi, MemoCtrl.motimono [0],
 			ClickCtrl.Clickhantei [8], ClickCtrl.HowManyHave, SelCtrl.handan [2], SyuttouCtrl.saibanHantei [0], NameInput.name });
 		Assert.True (opening.blink.activeSelf);
 		Assert.False (opening.knife.activeSelf);

@@ -52,6 +52,7 @@ public class firstEVENT : MonoBehaviour {
         SyuttouCtrl.saibanHantei[0] = -1;       //ケイ
         NameInput.name = string.Empty;
         butteryCtrl.timemachineNum = 6;
+        SceneCtrl.Timenow = "2016";
 
         ClickCtrl.kagi = false;
         ClickCtrl.pictured = false;
