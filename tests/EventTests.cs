@@ -59,4 +59,21 @@ public class EventTests : Play {
 		Assert.Equal ("う…うわあ！あんた誰だ！？", lines [0]);
 		Assert.Equal ("start", Application.loadedLevelName);
 	}
+
+	[Fact]
+	public void CaughtTheLinesStayWholeForAReaderWhoLetsThemFinish () {
+		Footsteps ("1");
+		List<string> lines = new List<string> ();
+		string shown = string.Empty;
+		float still = 0;
+		for (int n = 0; n < 100000 && !Loaded (); n++) {
+			if (still > 1) Click (steps); else Run (Frame, steps);
+			if (steps.speaking.text == string.Empty && shown != string.Empty) lines.Add (shown);
+			still = steps.speaking.text == shown ? still + Frame : 0;
+			shown = steps.speaking.text;
+		}
+		Assert.Equal ("うわああ！！アキ！警察！！警察ーーーー！！！", lines [lines.Count - 1]);
+		Assert.Equal ("ま…待って！僕は怪しいものじゃ……！まってくれー！！！", shown);
+		Assert.Equal ("start", Application.loadedLevelName);
+	}
 }

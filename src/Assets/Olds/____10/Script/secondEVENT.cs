@@ -48,7 +48,7 @@ public class secondEVENT : MonoBehaviour {
 		Debug.Log (OnTheFloor.whereareyou);
 		if (moving) {
 			movingadd += Time.deltaTime;
-			if (movingadd > movingwait) {
+			if (movingadd > movingwait && !speak) {
 				moving = false;
 				if (i == 15) {
 					secondme.SetActive (false);
