@@ -36,7 +36,7 @@ public class PlayerCtrl : MonoBehaviour {
 		}
 	
 		if (firstEVENT.opening_move == true) {
-			transform.position = me;
+			pos = me;
 			firstEVENT.opening_move = false;
 		}
 

@@ -82,7 +82,6 @@ public class SaveCtrl : MonoBehaviour
 					Application.LoadLevel("2016");
 				}else{Application.LoadLevel(haa);}
 						
-				Application.LoadLevel (haa);
 
 				load = true;
 				SceneCtrl.moving_time = true;

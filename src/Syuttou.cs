@@ -24,6 +24,10 @@ public class SyuttouCtrl : MonoBehaviour {
 				for (i = 0; i < 12; i++) {
 						motimonoSyuttoHantei [i] = 0;
 				}
+				for (i = 0; i < 3; i++) {
+						saibanHantei [i] = -1;
+						motteiku [i] = -1;
+				}
 	}
 	// Update is called once per frame
 	void Update () {

@@ -70,7 +70,9 @@ public class TextCtrl : MonoBehaviour {
 			voiced.text = string.Empty;
 			if (voice2[0] == '0' || voice2[0] == '1' || voice2[0] == '2' || voice2[0] == '3' || voice2[0] == '4' || voice2[0] == '5' || voice2[0] == '6'){
 								for (int i = 1; i < voice2.Length; i++) {
-									voiced.text += voice2[i];
+									if (voice2 [i] != '☆') {
+										voiced.text += voice2[i];
+									}
 									
 									
 								}

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class button : MonoBehaviour {
 
-		public void OnGUI () {
+		public void OnMouseClick () {
 						PlayerPrefs.DeleteAll();
 						Debug.Log ("データ全消去したわよッ!!(・∀・)");
 				}

@@ -48,6 +48,12 @@ public class ChoiceTests : Play {
 		selected.Entered ();
 		Assert.False (selected.gameObject.activeSelf);
 		Assert.Equal (1, sentakushiCtrl.ear);
+		slots = Slots (20161, 201626);
+		slots [0].OnMouseClick ();
+		slots [1].OnMouseClick ();
+		slots [0].clicked ();
+		Assert.Equal (new int[] { 20161, 201626, -1 }, SyuttouCtrl.saibanHantei);
+		Assert.Equal (new int[] { 201626, -1, -1 }, SyuttouCtrl.motteiku);
 	}
 
 	[Fact]

@@ -67,6 +67,9 @@ public class OpeningTests : Play {
 		skip.OnmouseCLick ();
 		Assert.True (ClickCtrl.clickOK && firstEVENT.opening_move && mitaCtrl.mita);
 		Assert.Equal ("2016", Application.loadedLevelName);
+		PlayerCtrl player = Player ();
+		Run (Frame, player);
+		Assert.Equal (new Vector3 (0.694f, 0.271f, 0.7f), player.transform.position);
 	}
 
 	[Fact]

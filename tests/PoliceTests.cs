@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -7,7 +8,6 @@ public class PoliceTests : Play {
 	saibanctrl police;
 
 	List<string> Face (string name, int ear, int time, int hair, params int[] brought) {
-		Restart ();
 		NameInput.name = name;
 		SelCtrl.handan = new int[] { ear, time, hair };
 		SyuttouCtrl.saibanHantei = brought;
@@ -41,6 +41,8 @@ public class PoliceTests : Play {
 		Assert.False (police.place.activeSelf);
 		Assert.True (police.fadeoutt.activeSelf);
 		Assert.Equal ("start", Application.loadedLevelName);
+		Application.loadedLevelName = null;
+		Assert.Equal ("……アキ……。", Face ("アキ", 1, 1, 1, 201500, 201626, 1000).Last ());
 	}
 
 	[Fact]
@@ -48,6 +50,7 @@ public class PoliceTests : Play {
 		List<string> alibi = Face ("", 2, -1, -1, 201500, -1, -1);
 		Assert.Contains ("このイヤリングは僕のアリバイを証明してくれるんです！", alibi);
 		Assert.Contains ("アリバイ、ですかっ？……本官にはちょっとわかりかねますが…。", alibi);
+		Restart ();
 		Assert.Contains ("……まあ、それは特に関係のない証拠品です。", Face ("", 5, -1, -1, 201500, -1, -1));
 	}
 
@@ -57,6 +60,7 @@ public class PoliceTests : Play {
 		Assert.Equal ("監視下釈放", police.mozi.text);
 		Assert.Equal (0, PlayerPrefs.GetInt ("clear1"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("clear2"));
+		Restart ();
 		List<string> lines = Face ("ユウ", -1, -1, -1, -1, -1, -1);
 		Assert.Equal ("逮捕", police.mozi.text);
 		Assert.Equal (0, PlayerPrefs.GetInt ("clear2"));

@@ -72,7 +72,10 @@ public class PuzzleTests : Play {
 	[Fact]
 	public void DeleteAllEmptiesTheSavedData () {
 		PlayerPrefs.SetInt ("clear1", 1);
-		Make<button> ().OnGUI ();
+		button delete = Make<button> ();
+		Send ("OnGUI", delete);
+		Assert.Equal (1, PlayerPrefs.GetInt ("clear1", -1));
+		delete.OnMouseClick ();
 		Assert.Equal (-1, PlayerPrefs.GetInt ("clear1", -1));
 	}
 }

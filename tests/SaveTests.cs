@@ -37,5 +37,10 @@ public class SaveTests : Play {
 		PlayerCtrl player = Player ();
 		Run (2 * Frame, player);
 		Assert.Equal (new Vector3 (1, 2, 0.7f), player.transform.position);
+
+		SceneCtrl.Timenow = "2016\n";
+		save.Save ();
+		save.Load ();
+		Assert.Equal ("2016", Application.loadedLevelName);
 	}
 }

@@ -305,6 +305,7 @@ public class evidenceCtrl : MonoBehaviour {
             all.SetActive(all);
             i++;
             Start();
+            return;
         }
 
         if (speak)

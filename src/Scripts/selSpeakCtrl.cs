@@ -17,6 +17,7 @@ public class selSpeakCtrl : MonoBehaviour {
 	public void buttonCLicked(){
 
 			Debug.Log ("before plus i:" + SelCtrl.i);
+			p = 0;
 			if (SyuttouCtrl.motteiku [SelCtrl.i] == 201626) {
 				alltext.SetActive (true);
 				speak.text = string.Empty;

@@ -41,7 +41,7 @@ public class saibanctrl : MonoBehaviour {
 	void Start () {
 		audioSource = GetComponent<AudioSource>();
 		
-		if(count==-2){}
+		if(count==-2){fadeout=false;}
 		else if(count==-1){
 			audioSource.Stop();
 			speaking.text = string.Empty;
@@ -948,6 +948,7 @@ public class saibanctrl : MonoBehaviour {
 				place.SetActive(false);
 				count=-1;
 				Start();
+				return;
 			}
 		}
 		if(speak){
