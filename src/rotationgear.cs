@@ -14,7 +14,7 @@ public class RotationgearCtrl : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		audioSource = gameObject.transform.GetComponent<AudioSource> ();
-		transform.eulerAngles = new Vector3(0.0f, 0.0f, (float)count);
+		transform.eulerAngles = new Vector3(0.0f, 0.0f, count);
 		TimeT += Time.deltaTime;
 		if(TimeT > TimeInterval)
 		{

@@ -302,7 +302,7 @@ public class evidenceCtrl : MonoBehaviour {
        if(Input.GetMouseButtonDown(0)==true && i==-1)
         {
             place.SetActive(false);
-            all.SetActive(all);
+            all.SetActive(true);
             i++;
             Start();
             return;
