@@ -59,8 +59,7 @@ public class SaveCtrl : MonoBehaviour
 				haa = PlayerPrefs.GetString ("haa");
 				player = PlayerPrefsX.GetVector3 ("player");
 						ClickCtrl.Clickhantei = PlayerPrefsX.GetIntArray ("Clickhantei");
-						int Keit = PlayerPrefs.GetInt ("key");
-						if (Keit == 1) {
+						if (PlayerPrefs.GetInt ("key") == 1) {
 							
 								ClickCtrl.kagi = true;
 						} else {

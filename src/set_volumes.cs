@@ -9,8 +9,6 @@ public class SetVolumes : MonoBehaviour {
 	Slider b_slider;
 
 	void Start () {
-		save_value sa = GetComponent<save_value> ();
-
 		b_slider = GameObject.Find ("bgm_volume").GetComponent<Slider>();
 		b_slider.value = save_value.value_bgm;
 

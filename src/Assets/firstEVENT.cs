@@ -417,8 +417,7 @@ public class firstEVENT : MonoBehaviour {
             TextCtrl.clicked = false;
             opening = false;
             mitaCtrl.mita = true;
-            Vector3 tmp = new Vector3(0.694f, 0.271f, 0.999f );
-            PlayerCtrl.posL = tmp;
+            PlayerCtrl.posL = new Vector3(0.694f, 0.271f, 0.999f );
             SceneCtrl.moving_time = true;
             opening_move = true;
             PlayerPrefs.SetInt("firstevent", 1);
@@ -435,8 +434,7 @@ public class firstEVENT : MonoBehaviour {
         }
         animator.SetFloat("walkhantei", h);
         animator.SetFloat("walkmaehantei", w);
-        Vector2 tmp = new Vector2(h, w);
-        rigid.velocity = tmp * speed;
+        rigid.velocity = new Vector2(h, w) * speed;
     }
 
 

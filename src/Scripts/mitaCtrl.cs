@@ -7,9 +7,7 @@ public class mitaCtrl : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		int flag = PlayerPrefs.GetInt ("firstevent");
-		
-		if(flag != 1){
+		if(PlayerPrefs.GetInt ("firstevent") != 1){
 			this.gameObject.SetActive(false);
 		}
 

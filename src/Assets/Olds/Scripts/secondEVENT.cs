@@ -36,10 +36,8 @@ public class secondEVENT : MonoBehaviour {
 		panel.SetActive (false);
 		speak = true;
 		playText = "………！？\n足音がする……！！\nどこかに隠れなきゃ………！！！";
-		float h = 0f;
-		float w = 0f;
-		animator.SetFloat ("walkhantei", h);
-		animator.SetFloat ("walkmaehantei", w);
+		animator.SetFloat ("walkhantei", 0f);
+		animator.SetFloat ("walkmaehantei", 0f);
 
 	}
 	
@@ -287,8 +285,7 @@ public class secondEVENT : MonoBehaviour {
 		}
 		animator.SetFloat ("walkhantei", h);
 		animator.SetFloat ("walkmaehantei", w);
-		var velo = new Vector2 (h, w);
-		rigid.velocity = velo * speed;
+		rigid.velocity = new Vector2 (h, w) * speed;
 	}
 
 	private void facechange(int face) {
