@@ -9,7 +9,7 @@ public class SaveCtrl : MonoBehaviour
 		private int buttery;
 		private int howm;
 	public static Vector3 player;
-		private string haa;
+		private string year;
 		private string r = string.Empty;
 		public static bool load;
 		private int[] motimonoo = new int[12];
@@ -27,7 +27,7 @@ public class SaveCtrl : MonoBehaviour
 						} else {
 								PlayerPrefs.SetInt ("key", 0);
 						}
-				Debug.Log ("wanwanooooooo" + haa);
+				Debug.Log ("wanwanooooooo" + year);
 
 				PlayerPrefsX.SetIntArray ("motimonoo", MemoCtrl.motimono);
 		
@@ -56,7 +56,7 @@ public class SaveCtrl : MonoBehaviour
 						butteryCtrl.timemachineNum = PlayerPrefs.GetInt ("buttery", butteryCtrl.timemachineNum);
 						ClickCtrl.HowManyHave = PlayerPrefs.GetInt ("howm");
 						MemoCtrl.motimono = PlayerPrefsX.GetIntArray ("motimonoo");
-				haa = PlayerPrefs.GetString ("haa");
+				year = PlayerPrefs.GetString ("haa");
 				player = PlayerPrefsX.GetVector3 ("player");
 						ClickCtrl.Clickhantei = PlayerPrefsX.GetIntArray ("Clickhantei");
 						if (PlayerPrefs.GetInt ("key") == 1) {
@@ -76,10 +76,10 @@ public class SaveCtrl : MonoBehaviour
 				SyuttouCtrl.saibanHantei[2] = -1;
 				SyuttouCtrl.saibanHantei[1] = -1;
 				SyuttouCtrl.saibanHantei[0] = -1;
-				SceneCtrl.Timenow = haa;
-				if(haa == "2016\n"){
+				SceneCtrl.Timenow = year;
+				if(year == "2016\n"){
 					Application.LoadLevel("2016");
-				}else{Application.LoadLevel(haa);}
+				}else{Application.LoadLevel(year);}
 						
 
 				load = true;

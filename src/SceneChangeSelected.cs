@@ -24,7 +24,7 @@ public class SceneChangeSelected : MonoBehaviour {
 		if (go) {
 			time += Time.deltaTime;
 			if(time > timein){
-				waai();
+				travel();
 								go = false;
 				time = 0;
 	}
@@ -47,7 +47,7 @@ public class SceneChangeSelected : MonoBehaviour {
 				SceneCtrl.Timenow = "20"+juu.text + iti.text;
 		}
 	}
-	void waai(){
+	void travel(){
 		SceneCtrl.call ();
 	}
 }

@@ -23,7 +23,7 @@ public class evidenceCtrl : MonoBehaviour {
        if( omakeClicked.speak == 2 )
         {
             img.texture = a;
-            go();
+            kei1();
         }
        else if( omakeClicked.speak == 1 )
         {
@@ -217,7 +217,7 @@ public class evidenceCtrl : MonoBehaviour {
         }
     }
 
-    private void go()
+    private void kei1()
     {
         speaking.text = string.Empty;
 

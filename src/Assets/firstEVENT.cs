@@ -297,11 +297,11 @@ public class firstEVENT : MonoBehaviour {
         if ( start == 7 )
         {
             WAIT_TIME = 1.5f;
-            waiwai(-0.1f, -0.1f);
+            walk(-0.1f, -0.1f);
         }
         if (start == 8)
         {
-            waiwai(0f, 0f);
+            walk(0f, 0f);
             speak = true;
             WAIT_TIME = 0.3f;
             speaking.text = string.Empty;
@@ -310,11 +310,11 @@ public class firstEVENT : MonoBehaviour {
         if (start == 9)
         {
             WAIT_TIME = 1f;
-            waiwai(0.1f, 0.1f);
+            walk(0.1f, 0.1f);
         }
         if (start == 10)
         {
-            waiwai(0f, 0f);
+            walk(0f, 0f);
             speak = true;
             WAIT_TIME = 0.05f;
             speaking.text = string.Empty;
@@ -322,7 +322,7 @@ public class firstEVENT : MonoBehaviour {
         }
         if (start == 11)
         {
-            waiwai(0f, 0f);
+            walk(0f, 0f);
             speak = true;
             WAIT_TIME = 0.05f;
             speaking.text = string.Empty;
@@ -330,7 +330,7 @@ public class firstEVENT : MonoBehaviour {
         }
         if (start == 12)
         {
-            waiwai(0f, 0f);
+            walk(0f, 0f);
             speak = true;
             WAIT_TIME = 0.05f;
             speaking.text = string.Empty;
@@ -369,12 +369,12 @@ public class firstEVENT : MonoBehaviour {
         if( start == 17 )
         {
             WAIT_TIME = 2f;
-            waiwai(-0.5f, -0.01f);
+            walk(-0.5f, -0.01f);
         }
         if( start == 18 )
         {
             speak = true;
-            waiwai(0f, 0f);
+            walk(0f, 0f);
             WAIT_TIME = 0.05f;
             speaking.text = string.Empty;
             playText = "1う　うわ！！\n死……死体！！！";
@@ -425,7 +425,7 @@ public class firstEVENT : MonoBehaviour {
         }
     }
 
-    void waiwai(float h, float w)
+    void walk(float h, float w)
     {
         if( h!=0 && w != 0)
         {

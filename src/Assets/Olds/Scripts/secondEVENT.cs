@@ -150,7 +150,7 @@ public class secondEVENT : MonoBehaviour {
 		}
 
 		if (i == 4) {
-			waiwai(-1, 0.5f);
+			walk(-1, 0.5f);
 			speaking.text = string.Empty;
 			speak = true;
 			facechange(1);
@@ -211,10 +211,10 @@ public class secondEVENT : MonoBehaviour {
 		}
 		if (i == 7) {
 			movingwait = 0.5f;
-			waiwai(1f, -0.5f);
+			walk(1f, -0.5f);
 		}
 		if (i == 8) {
-			waiwai (0, 0);
+			walk (0, 0);
 			speaking.text = string.Empty;
 			speak = true;
 			facechange(1);
@@ -240,11 +240,11 @@ public class secondEVENT : MonoBehaviour {
 		}
 		if (i == 12) {
 			movingwait = 0.8f;
-			waiwai(1f, -0.5f);
+			walk(1f, -0.5f);
 		}
 		if (i == 13) {
 			sec.SetActive(true);
-			waiwai (0, 0);
+			walk (0, 0);
 			speaking.text = string.Empty;
 			speak = true;
 			facechange(0);
@@ -258,7 +258,7 @@ public class secondEVENT : MonoBehaviour {
 		}
 
 		if (i == 15) {
-			waiwai(-1, 0.5f);
+			walk(-1, 0.5f);
 
 		}
 		if (i == 16) {
@@ -278,7 +278,7 @@ public class secondEVENT : MonoBehaviour {
 		
 
 	}
-	private void waiwai(float h, float w) {
+	private void walk(float h, float w) {
 		if (h != 0 && w != 0) {
 			moving = true;
 			movingadd = 0.0f;
