@@ -188,7 +188,7 @@ public class firstEVENT : MonoBehaviour {
             {
                 skip = true;
                 speaking.text = string.Empty;
-                if (playText[0] == '0' || playText[0] == '0' || playText[0] == '1' || playText[0] == '2' || playText[0] == '3' || playText[0] == '4' || playText[0] == '5' || playText[0] == '6')
+                if (playText[0] == '0' || playText[0] == '1' || playText[0] == '2' || playText[0] == '3' || playText[0] == '4' || playText[0] == '5' || playText[0] == '6')
                 {
                     for (int a = 1; a < playText.Length; a++)
                     {
